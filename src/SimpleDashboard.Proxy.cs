@@ -334,6 +334,41 @@ namespace Microsoft.Robotics.Services.SimpleDashboard.Proxy
 
 
     /// <summary>
+    /// Gets a serialized copy of the state (SimpleDashboard)
+    /// </summary>
+    [Description("Gets a serialized copy of the state.")]
+    [XmlType(IncludeInSchema = false)]
+    public class Get : Get<GetRequestType, PortSet<SimpleDashboardState, Fault>>
+    {
+        /// <summary>
+        /// Get
+        /// </summary>
+        public Get()
+        {
+        }
+
+        /// <summary>
+        /// Get
+        /// </summary>
+        public Get(GetRequestType body)
+            :
+                base(body)
+        {
+        }
+
+        /// <summary>
+        /// Get
+        /// </summary>
+        public Get(GetRequestType body, PortSet<SimpleDashboardState, Fault> responsePort)
+            :
+                base(body, responsePort)
+        {
+        }
+    }
+
+
+
+    /// <summary>
     /// Changes (or indicates a change to) the entire state of the service (SimpleDashboard)
     /// </summary>
     [Description("Changes (or indicates a change to) the entire state of the service.")]
