@@ -92,9 +92,10 @@ namespace Microsoft.Robotics.Services.SimpleDashboard.Proxy.Tests
             XmlSerializer serializer = new XmlSerializer(typeof(SimpleDashboardState));
             StringWriter writer = new StringWriter();
             serializer.Serialize(writer, _state);
-            Assert.Contains("<SimpleDashboardState", writer.ToString());
-            Assert.Contains("xmlns=\"" + Contract.Identifier + "\"", writer.ToString());
-            SimpleDashboardState back = (SimpleDashboardState)serializer.Deserialize(new StringReader(writer.ToString()));
+            string xml = writer.ToString();
+            Assert.Contains("<SimpleDashboardState", xml);
+            Assert.Contains("xmlns=\"" + Contract.Identifier + "\"", xml);
+            SimpleDashboardState back = (SimpleDashboardState)serializer.Deserialize(new StringReader(xml));
             Assert.True(back.Log);
             Assert.Equal("run.log", back.LogFile);
         }
